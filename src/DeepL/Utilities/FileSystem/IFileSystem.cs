@@ -1,0 +1,9 @@
+namespace DeepL.Utilities.FileSystem;
+
+/// <summary>
+/// Asks the file system about its files.
+/// </summary>
+public interface IFileSystem
+{
+    bool IsFileExists(string path);
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace DeepL.Utilities.Logging;
+
+/// <summary>
+/// Reports what went wrong.
+/// </summary>
+public interface ILogger
+{
+    void Error(string message, Exception exception);
+}
