@@ -18,7 +18,7 @@ internal class FileStreamProvider : IStreamProvider
 
     public Stream OpenWrite()
     {
-        Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(this.path))!);
+        Directory.CreateDirectory(Path.GetDirectoryName(this.path)!);
         return File.Create(this.path);
     }
 }
