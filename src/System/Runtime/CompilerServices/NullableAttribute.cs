@@ -14,22 +14,22 @@ internal sealed partial class NullableAttribute : Attribute
     /// <summary>
     /// Initializes a new instance of the <see cref="NullableAttribute"/> class.
     /// </summary>
-    /// <param name="v">
+    /// <param name="flag">
     /// Specifies the metadata, including nullability of reference type parameters and return type.
     /// </param>
-    public NullableAttribute(byte v)
+    public NullableAttribute(byte flag)
     {
-        this.NullableFlags = new[] { v };
+        this.NullableFlags = new[] { flag };
     }
 
     /// <summary>
     /// Initializes a new instance of the <see cref="NullableAttribute"/> class.
     /// </summary>
-    /// <param name="v">
+    /// <param name="flags">
     /// Specifies the metadata, including nullability of reference type parameters and return type.
     /// </param>
-    public NullableAttribute(byte[] v)
+    public NullableAttribute(byte[] flags)
     {
-        this.NullableFlags = v;
+        this.NullableFlags = flags;
     }
 }

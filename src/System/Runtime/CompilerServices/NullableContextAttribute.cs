@@ -14,11 +14,11 @@ internal sealed partial class NullableContextAttribute : Attribute
     /// <summary>
     /// Initializes a new instance of the <see cref="NullableContextAttribute"/> class.
     /// </summary>
-    /// <param name="v">
+    /// <param name="flag">
     /// Specifies the metadata, including nullability of reference type parameters and return type.
     /// </param>
-    public NullableContextAttribute(byte v)
+    public NullableContextAttribute(byte flag)
     {
-        this.Flag = v;
+        this.Flag = flag;
     }
 }
